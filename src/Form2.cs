@@ -964,7 +964,7 @@ namespace METIN_OKUYUCU
             // nothing was saved.
             if (okubox.TextLength > 0)
                 okubox.SaveFile(SaveFileDialog1.FileName, System.Windows.Forms.RichTextBoxStreamType.PlainText);
-            lblDosya.Text = SaveFileDialog1.FileName;
+            lblDosya.Text = System.IO.Path.GetFileNameWithoutExtension(SaveFileDialog1.FileName);
             METIN_OKUYUCU.My.MyProject.Forms.Form1.dosyalar();
         }
 
