@@ -49,7 +49,14 @@ namespace SpeechLib
                     if (surec != null)
                     {
                         if (duraklatildi) kill(surec.Id, SIGCONT);
-                        surec.Kill();
+                        try
+                        {
+                            surec.Kill();
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            // The speech ended on its own just now.
+                        }
                     }
                     duraklatildi = false;
                 }
