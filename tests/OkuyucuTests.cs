@@ -44,9 +44,7 @@ namespace METIN_OKUYUCU.Tests
         [Fact]
         public void AraVer_duraklatir_DevamEt_surdurur()
         {
-            Form2 ekran = Ac(AnaPencere("uzun", Uzun), "uzun");
-            ekran.TSOku.PerformClick();
-            Assert.True(Bekle(() => Espeak().Length == 1));
+            Form2 ekran = UzunOku();
             ekran.TSDurdur.PerformClick();
             Assert.Equal("Devam Et", ekran.TSDurdur.Text);
             Assert.Equal(new[] { 'T' }, Espeak());
@@ -59,13 +57,10 @@ namespace METIN_OKUYUCU.Tests
         [Fact]
         public void Bitir_okumayi_bitirir_AraVer_sifirlanir()
         {
-            Form2 ekran = Ac(AnaPencere("uzun", Uzun), "uzun");
-            ekran.TSOku.PerformClick();
-            Assert.True(Bekle(() => Espeak().Length == 1));
+            Form2 ekran = UzunOku();
             ekran.TSDurdur.PerformClick();
             ekran.TSStop.PerformClick();
-            Assert.True(Bekle(() => Espeak().Length == 0));
-            Assert.True(!File.Exists(Wav) || Konusma().Length < YarimUzun);
+            Assert.True(ErkenBitti());
             Assert.Equal("Ara Ver", ekran.TSDurdur.Text);
             Assert.False(ekran.TSDurdur.Enabled);
         }
@@ -158,17 +153,14 @@ namespace METIN_OKUYUCU.Tests
         [Fact]
         public void Kapat_okumayi_bitirir_listeye_doner()
         {
-            Form1 ana = AnaPencere("deneme", Uzun);
-            Form2 ekran = Ac(ana, "deneme");
-            ekran.TSOku.PerformClick();
-            Assert.True(Bekle(() => Espeak().Length == 1));
+            Form2 ekran = UzunOku();
+            Form1 ana = METIN_OKUYUCU.My.MyProject.Forms.Form1;
             ekran.ToolStripButton2.PerformClick();
-            Assert.True(Bekle(() => Espeak().Length == 0));
-            Assert.True(!File.Exists(Wav) || Konusma().Length < YarimUzun);
+            Assert.True(ErkenBitti());
             Assert.True(ekran.IsDisposed);
             Assert.Equal("", ana.aktifform);
             Assert.True(ana.Panel1.Visible);
-            Form2 yeniden = Ac(ana, "deneme");
+            Form2 yeniden = Ac(ana, "uzun");
             Assert.NotSame(ekran, yeniden);
             Assert.True(yeniden.Visible);
         }

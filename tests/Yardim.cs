@@ -51,6 +51,15 @@ namespace METIN_OKUYUCU.Tests
             return METIN_OKUYUCU.My.MyProject.Forms.Form2;
         }
 
+        /// <summary>Opens Uzun in the reading screen and reads it; returns once espeak-ng runs.</summary>
+        public static Form2 UzunOku()
+        {
+            Form2 ekran = Ac(AnaPencere("uzun", Uzun), "uzun");
+            ekran.TSOku.PerformClick();
+            Xunit.Assert.True(Bekle(() => Espeak().Length == 1));
+            return ekran;
+        }
+
         /// <summary>Raises a control's event as the user's action does (OnScroll, OnDoubleClick).</summary>
         public static void Olay(Control kontrol, string yontem)
         {
@@ -73,7 +82,7 @@ namespace METIN_OKUYUCU.Tests
                 if (diyalog == null) return;
                 zamanlayici.Stop();
                 FieldInfo alan = diyalog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                yazi = alan == null ? diyalog.Text : (string)alan.GetValue(diyalog);
+                yazi = (string)alan?.GetValue(diyalog);
                 if (ad != null) diyalog.ActiveControl.Text = ad;
                 diyalog.AcceptButton.PerformClick();
             };
@@ -104,6 +113,12 @@ namespace METIN_OKUYUCU.Tests
                 Thread.Sleep(50);
             }
             return false;
+        }
+
+        /// <summary>Whether the speech of Uzun ended well before its end.</summary>
+        public static bool ErkenBitti()
+        {
+            return Bekle(() => Espeak().Length == 0) && (!File.Exists(Wav) || Konusma().Length < YarimUzun);
         }
 
         /// <summary>Waits for the speech to end and gives its samples.</summary>
