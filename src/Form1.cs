@@ -41,16 +41,16 @@ namespace METIN_OKUYUCU
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_1 = ListBox1_DoubleClick;
+                EventHandler handler = ListBox1_DoubleClick;
                 if (_ListBox1 != null)
                 {
-                    _ListBox1.DoubleClick -= value_1;
+                    _ListBox1.DoubleClick -= handler;
                 }
 
                 _ListBox1 = value;
                 if (_ListBox1 != null)
                 {
-                    _ListBox1.DoubleClick += value_1;
+                    _ListBox1.DoubleClick += handler;
                 }
             }
         }
@@ -68,16 +68,16 @@ namespace METIN_OKUYUCU
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_1 = btnYeni_Click;
+                EventHandler handler = btnYeni_Click;
                 if (_btnYeni != null)
                 {
-                    _btnYeni.Click -= value_1;
+                    _btnYeni.Click -= handler;
                 }
 
                 _btnYeni = value;
                 if (_btnYeni != null)
                 {
-                    _btnYeni.Click += value_1;
+                    _btnYeni.Click += handler;
                 }
             }
         }

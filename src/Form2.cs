@@ -80,16 +80,16 @@ namespace METIN_OKUYUCU
             {
                 // Moves the FileOk handler from the old dialog to the new one. This keeps exactly
                 // one subscription whichever instance is assigned.
-                System.ComponentModel.CancelEventHandler value_1 = SaveFileDialog1_FileOk;
+                System.ComponentModel.CancelEventHandler handler = SaveFileDialog1_FileOk;
                 if (_SaveFileDialog1 != null)
                 {
-                    _SaveFileDialog1.FileOk -= value_1;
+                    _SaveFileDialog1.FileOk -= handler;
                 }
 
                 _SaveFileDialog1 = value;
                 if (_SaveFileDialog1 != null)
                 {
-                    _SaveFileDialog1.FileOk += value_1;
+                    _SaveFileDialog1.FileOk += handler;
                 }
             }
         }
@@ -127,16 +127,16 @@ namespace METIN_OKUYUCU
             {
                 // The Scroll handler is detached from the old control and attached to the new one,
                 // so swapping the instance never doubles or loses it.
-                EventHandler value_1 = TrackBar2_Scroll;
+                EventHandler handler = TrackBar2_Scroll;
                 if (_TrackBar2 != null)
                 {
-                    _TrackBar2.Scroll -= value_1;
+                    _TrackBar2.Scroll -= handler;
                 }
 
                 _TrackBar2 = value;
                 if (_TrackBar2 != null)
                 {
-                    _TrackBar2.Scroll += value_1;
+                    _TrackBar2.Scroll += handler;
                 }
             }
         }
@@ -171,16 +171,16 @@ namespace METIN_OKUYUCU
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_1 = TrackBar1_Scroll;
+                EventHandler handler = TrackBar1_Scroll;
                 if (_TrackBar1 != null)
                 {
-                    _TrackBar1.Scroll -= value_1;
+                    _TrackBar1.Scroll -= handler;
                 }
 
                 _TrackBar1 = value;
                 if (_TrackBar1 != null)
                 {
-                    _TrackBar1.Scroll += value_1;
+                    _TrackBar1.Scroll += handler;
                 }
             }
         }
@@ -217,16 +217,16 @@ namespace METIN_OKUYUCU
             {
                 // The same detach-and-reattach pattern as the other event-bearing properties.
                 // Without it, assigning a new button would leave the click unhandled.
-                EventHandler value_1 = ToolStripButton1_Click;
+                EventHandler handler = ToolStripButton1_Click;
                 if (_ToolStripButton1 != null)
                 {
-                    _ToolStripButton1.Click -= value_1;
+                    _ToolStripButton1.Click -= handler;
                 }
 
                 _ToolStripButton1 = value;
                 if (_ToolStripButton1 != null)
                 {
-                    _ToolStripButton1.Click += value_1;
+                    _ToolStripButton1.Click += handler;
                 }
             }
         }
@@ -261,16 +261,16 @@ namespace METIN_OKUYUCU
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_1 = TSOku_Click;
+                EventHandler handler = TSOku_Click;
                 if (_TSOku != null)
                 {
-                    _TSOku.Click -= value_1;
+                    _TSOku.Click -= handler;
                 }
 
                 _TSOku = value;
                 if (_TSOku != null)
                 {
-                    _TSOku.Click += value_1;
+                    _TSOku.Click += handler;
                 }
             }
         }
@@ -305,16 +305,16 @@ namespace METIN_OKUYUCU
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_1 = TSDurdur_Click;
+                EventHandler handler = TSDurdur_Click;
                 if (_TSDurdur != null)
                 {
-                    _TSDurdur.Click -= value_1;
+                    _TSDurdur.Click -= handler;
                 }
 
                 _TSDurdur = value;
                 if (_TSDurdur != null)
                 {
-                    _TSDurdur.Click += value_1;
+                    _TSDurdur.Click += handler;
                 }
             }
         }
@@ -349,16 +349,16 @@ namespace METIN_OKUYUCU
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_1 = TSStop_Click_1;
+                EventHandler handler = TSStop_Click_1;
                 if (_TSStop != null)
                 {
-                    _TSStop.Click -= value_1;
+                    _TSStop.Click -= handler;
                 }
 
                 _TSStop = value;
                 if (_TSStop != null)
                 {
-                    _TSStop.Click += value_1;
+                    _TSStop.Click += handler;
                 }
             }
         }
@@ -377,16 +377,16 @@ namespace METIN_OKUYUCU
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_1 = ToolStripButton2_Click;
+                EventHandler handler = ToolStripButton2_Click;
                 if (_ToolStripButton2 != null)
                 {
-                    _ToolStripButton2.Click -= value_1;
+                    _ToolStripButton2.Click -= handler;
                 }
 
                 _ToolStripButton2 = value;
                 if (_ToolStripButton2 != null)
                 {
-                    _ToolStripButton2.Click += value_1;
+                    _ToolStripButton2.Click += handler;
                 }
             }
         }
