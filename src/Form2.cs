@@ -503,36 +503,34 @@ namespace METIN_OKUYUCU
         [System.Diagnostics.DebuggerNonUserCode()]
         private static void __ENCAddToList(object value)
         {
-            List<WeakReference> obj = __ENCList;
-            lock (obj)
+            lock (__ENCList)
             {
                 // The list is only compacted when it is full. Dead weak references are moved out,
                 // so the list does not grow without bound as forms are created.
                 if (__ENCList.Count == __ENCList.Capacity)
                 {
-                    int index2 = 0;
-                    int num4 = checked(__ENCList.Count - 1);
+                    int nextFreeIndex = 0;
+                    int lastIndex = checked(__ENCList.Count - 1);
                     int index = 0;
-                    while (index <= num4)
+                    while (index <= lastIndex)
                     {
-                        WeakReference reference = __ENCList[index];
-                        if (reference.IsAlive)
+                        if (__ENCList[index].IsAlive)
                         {
                             // Live entries are shifted toward the front in their original order.
-                            // index2 always points to the next free slot.
-                            if (index != index2)
-                                __ENCList[index2] = __ENCList[index];
-                            index2 = checked(index2 + 1);
+                            // nextFreeIndex always points to the next free slot.
+                            if (index != nextFreeIndex)
+                                __ENCList[nextFreeIndex] = __ENCList[index];
+                            nextFreeIndex = checked(nextFreeIndex + 1);
                         }
                         checked { ++index; }
                     }
-                    // Everything from index2 onward is dead, so it is removed. Capacity is then
-                    // trimmed so the next check fires again once the list fills.
-                    __ENCList.RemoveRange(index2, checked(__ENCList.Count - index2));
+                    // Everything from nextFreeIndex onward is dead, so it is removed. Capacity is
+                    // then trimmed so the next check fires again once the list fills.
+                    __ENCList.RemoveRange(nextFreeIndex, checked(__ENCList.Count - nextFreeIndex));
                     __ENCList.Capacity = __ENCList.Count;
                 }
                 // A WeakReference is stored so that the list never keeps a closed form alive.
-                __ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
+                __ENCList.Add(new WeakReference(value));
             }
         }
 
