@@ -349,7 +349,7 @@ namespace METIN_OKUYUCU
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler handler = TSStop_Click_1;
+                EventHandler handler = TSStop_Click;
                 if (_TSStop != null)
                 {
                     _TSStop.Click -= handler;
@@ -990,7 +990,7 @@ namespace METIN_OKUYUCU
                 Microsoft.VisualBasic.Interaction.MsgBox("İşlem Tamam Kaydedildi", Microsoft.VisualBasic.MsgBoxStyle.OkOnly);
             }
         }
-        private void TSStop_Click_1(object sender, EventArgs e)
+        private void TSStop_Click(object sender, EventArgs e)
         {
             kapat();
         }
