@@ -852,7 +852,7 @@ namespace METIN_OKUYUCU
             // The voice is created before the controls exist. Form2_Load, which sets its rate,
             // relies on it being non-null.
             this.konus = new SpeechLib.SpVoice();
-            // 0 means "not paused". oku and kapat both rely on this starting value.
+            // 0 means "not paused". araVerDevam and kapat both rely on this starting value.
             this.durum = 0;
 
             // This call is required by the Windows Form Designer.
@@ -863,7 +863,7 @@ namespace METIN_OKUYUCU
         /// Toggles between pause and resume for the current speech. kapat resets this state to "not
         /// paused".
         /// </summary>
-        public void oku()
+        public void araVerDevam()
         {
             // durum is 1 while the voice is paused and 0 otherwise. Each call flips it, so the
             // button label must be changed in step with it.
@@ -968,7 +968,7 @@ namespace METIN_OKUYUCU
 
         private void TSDurdur_Click(object sender, EventArgs e)
         {
-            oku();
+            araVerDevam();
         }
 
         private void ToolStripButton1_Click(object sender, EventArgs e)
