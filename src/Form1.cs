@@ -1,8 +1,4 @@
-using Microsoft.VisualBasic;
 using System;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace METIN_OKUYUCU
